@@ -1,0 +1,707 @@
+#pragma warning disable 168, 219
+#pragma warning disable 162
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Antlr.Runtime;
+
+
+public class ArudLexer : Antlr.Runtime.Lexer {
+    public const int S = 5;
+    public const int L = 4;
+    public const int EOF=-1;
+
+    public ArudLexer() 
+    {
+		InitializeCyclicDFAs();
+    }
+    public ArudLexer(ICharStream input)
+		: this(input, null) {
+    }
+    public ArudLexer(ICharStream input, RecognizerSharedState state)
+		: base(input, state) {
+		InitializeCyclicDFAs(); 
+
+    }
+    
+    override public string GrammarFileName
+    {
+    	get { return "C:\\Documents and Settings\\jdoe\\My Documents\\ArabicRhythmsDefiner\\ArabicRhythmsDefiner\\Arud.g";} 
+    }
+
+    // $ANTLR start "S"
+    public void mS() { //throws RecognitionException [2]
+    		try {
+    			int _type = S;
+    			int _channel = DEFAULT_TOKEN_CHANNEL;
+    			{
+    			Match('s'); 
+
+    			}
+
+    			state.type = _type;
+    			state.channel = _channel;
+        	}
+        	finally 
+    	{
+    	}
+    }
+    // $ANTLR end "S"
+
+    // $ANTLR start "L"
+    public void mL() { //throws RecognitionException [2]
+    		try {
+    			int _type = L;
+    			int _channel = DEFAULT_TOKEN_CHANNEL;
+    			{
+    			Match('l'); 
+
+    			}
+
+    			state.type = _type;
+    			state.channel = _channel;
+        	}
+        	finally 
+    	{
+    	}
+    }
+    // $ANTLR end "L"
+
+    override public void mTokens() {
+        int alt1 = 2;
+        int LA1_0 = input.LA(1);
+
+        if ( (LA1_0 == 's') )
+        {
+            alt1 = 1;
+        }
+        else if ( (LA1_0 == 'l') )
+        {
+            alt1 = 2;
+        }
+        else 
+        {
+            NoViableAltException nvae_d1s0 =
+                new NoViableAltException("", 1, 0, input);
+
+            throw nvae_d1s0;
+        }
+        switch (alt1) 
+        {
+            case 1 :
+                {
+                mS(); 
+
+                }
+                break;
+            case 2 :
+                {
+                mL(); 
+
+                }
+                break;
+
+        }
+    }
+
+#region DFA
+
+    private void InitializeCyclicDFAs()
+    {
+    }
+
+	#endregion DFA
+
+
+}
+namespace ArabicRhythmsDefiner
+{
+	using System.Text.RegularExpressions;
+	using System.Windows.Forms;
+	using Antlr.Runtime;
+
+	partial class frmMain
+	{
+	    protected override void Dispose(bool disposing) // Override Form's dispose method
+	    {
+	        // If disposing equals true, dispose all managed and unmanaged resources.
+	        if (disposing && (components != null))
+	        {
+	            components.Dispose();
+	        }
+	        // Call base class implementation.
+	        base.Dispose(disposing);
+	    }
+
+		private void InitializeComponent()
+		{
+		        this.components = new System.ComponentModel.Container();
+		        this.btnGo = new System.Windows.Forms.Button();
+		        this.mnuText = new System.Windows.Forms.ContextMenuStrip(this.components);
+		        this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		        this.pasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		        this.tToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		        this.txtArud2 = new System.Windows.Forms.RichTextBox();
+		        this.txtCode = new System.Windows.Forms.TextBox();
+		        this.txtBaharName = new System.Windows.Forms.TextBox();
+		        this.txtPoem = new System.Windows.Forms.TextBox();
+		        this.mnuText.SuspendLayout();
+		        this.SuspendLayout();
+		        // 
+		        // btnGo
+		        // 
+		        this.btnGo.Font = new System.Drawing.Font("Times New Roman", 12F);
+		        this.btnGo.Location = new System.Drawing.Point(663, 220);
+		        this.btnGo.Name = "btnGo";
+		        this.btnGo.Size = new System.Drawing.Size(85, 44);
+		        this.btnGo.TabIndex = 2;
+		        this.btnGo.Text = "استخرج";
+		        this.btnGo.UseVisualStyleBackColor = true;
+		        this.btnGo.Click += new System.EventHandler(this.btnGo_Click);
+		        // 
+		        // mnuText
+		        // 
+		        this.mnuText.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		            this.copyToolStripMenuItem,
+		            this.pasToolStripMenuItem,
+		            this.tToolStripMenuItem});
+		        this.mnuText.Name = "mnuText";
+		        this.mnuText.Size = new System.Drawing.Size(122, 82);
+		        // 
+		        // copyToolStripMenuItem
+		        // 
+		        this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
+		        this.copyToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
+		        this.copyToolStripMenuItem.Text = "Copy";
+		        this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
+		        // 
+		        // pasToolStripMenuItem
+		        // 
+		        this.pasToolStripMenuItem.Name = "pasToolStripMenuItem";
+		        this.pasToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
+		        this.pasToolStripMenuItem.Text = "Paste";
+		        this.pasToolStripMenuItem.Click += new System.EventHandler(this.pasToolStripMenuItem_Click);
+		        // 
+		        // tToolStripMenuItem
+		        // 
+		        this.tToolStripMenuItem.Name = "tToolStripMenuItem";
+		        this.tToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
+		        this.tToolStripMenuItem.Text = "Cut";
+		        this.tToolStripMenuItem.Click += new System.EventHandler(this.tToolStripMenuItem_Click);
+		        // 
+		        // txtArud2
+		        // 
+		        this.txtArud2.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
+		        this.txtArud2.Font = new System.Drawing.Font("Segoe UI", 14F);
+		        this.txtArud2.Location = new System.Drawing.Point(53, 295);
+		        this.txtArud2.Name = "txtArud2";
+		        this.txtArud2.ReadOnly = true;
+		        this.txtArud2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+		        this.txtArud2.Size = new System.Drawing.Size(695, 40);
+		        this.txtArud2.TabIndex = 4;
+		        this.txtArud2.Text = "";
+		        // 
+		        // txtCode
+		        // 
+		        this.txtCode.BackColor = System.Drawing.SystemColors.ActiveCaptionText;
+		        this.txtCode.Font = new System.Drawing.Font("Segoe UI", 14F);
+		        this.txtCode.Location = new System.Drawing.Point(53, 392);
+		        this.txtCode.Name = "txtCode";
+		        this.txtCode.ReadOnly = true;
+		        this.txtCode.Size = new System.Drawing.Size(695, 39);
+		        this.txtCode.TabIndex = 5;
+		        // 
+		        // txtBaharName
+		        // 
+		        this.txtBaharName.Font = new System.Drawing.Font("Segoe UI", 14F);
+		        this.txtBaharName.Location = new System.Drawing.Point(487, 464);
+		        this.txtBaharName.Name = "txtBaharName";
+		        this.txtBaharName.Size = new System.Drawing.Size(261, 39);
+		        this.txtBaharName.TabIndex = 6;
+		        // 
+		        // txtPoem
+		        // 
+		        this.txtPoem.Font = new System.Drawing.Font("Tahoma", 14F);
+		        this.txtPoem.Location = new System.Drawing.Point(53, 60);
+		        this.txtPoem.Multiline = true;
+		        this.txtPoem.Name = "txtPoem";
+		        this.txtPoem.Size = new System.Drawing.Size(695, 120);
+		        this.txtPoem.TabIndex = 0;
+		        this.txtPoem.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+		        // 
+		        // frmMain
+		        // 
+		        this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
+		        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+		        this.ClientSize = new System.Drawing.Size(785, 518);
+		        this.Controls.Add(this.txtBaharName);
+		        this.Controls.Add(this.txtCode);
+		        this.Controls.Add(this.txtPoem);
+		        this.Controls.Add(this.btnGo);
+		        this.Controls.Add(this.txtArud2);
+		        this.Name = "frmMain";
+		        this.Text = "Main";
+		        this.mnuText.ResumeLayout(false);
+		        this.ResumeLayout(false);
+		        this.PerformLayout();
+		
+		}
+		private System.ComponentModel.IContainer components = null;
+
+	    private Button btnGo;
+	    private RichTextBox txtArud2;
+	    private TextBox txtCode;
+	    private TextBox txtBaharName;
+        private ContextMenuStrip mnuText;
+        private ToolStripMenuItem copyToolStripMenuItem;
+        private ToolStripMenuItem pasToolStripMenuItem;
+        private ToolStripMenuItem tToolStripMenuItem;
+        private TextBox txtPoem;
+	}
+
+    public partial class frmMain : Form
+    {
+
+        public frmMain()
+        {
+            InitializeComponent();
+
+        }
+
+        private String insertSymbol(String p)
+        {
+            // replace tanween
+            char tanweenFath = 'ً';
+            char tanweenKasr = 'ٍ';
+            char tanweenDom = 'ٌ';
+
+            p = p.Replace(tanweenFath + "", "َنْ");
+            p = p.Replace(tanweenKasr + "", "ِنْ");
+            p = p.Replace(tanweenDom + "", "ُنْ");
+
+            // replace Shaddah.
+
+            String CombainSHaddahAndFath = "َّ";
+            String CombainSHaddahAndKasr = "ِّ";
+            String CombainSHaddahAndDom = "ُّ";
+
+            char suken = 'ْ';
+            char fath = 'َ';
+            char dum = 'ُ';
+            char kasr = 'ِ';
+
+            int index = 0;
+            // Each pass splits the first shaddah+fatha into the doubled letter: consonant with
+            // sukun, then consonant with fatha, and removes the original three chars; index
+            // restarts from IndexOf each time, so the loop ends only when no match remains. A
+            // shaddah at position 0 makes index - 1 negative and Substring throws.
+            while (index < p.Length - 1)
+            {
+                index = p.IndexOf(CombainSHaddahAndFath);
+
+                if (index >= 0)
+                {
+
+                    String charToRemoveSHaddah1 = p.Substring(index - 1, 1);
+                    p = p.Insert(index - 1, charToRemoveSHaddah1 + suken);
+                    p = p.Insert(index + 1, charToRemoveSHaddah1 + fath);
+                    index = p.IndexOf(CombainSHaddahAndFath);
+                    p = p.Remove(index - 1, 3);
+                    index++;
+                }
+                else
+                    break;
+            }
+
+            // This loop starts with index left over from the fatha loop; if that loop broke with
+            // index == -1 it still runs, but if index ended near the string end it may skip kasra
+            // shaddahs entirely.
+            while (index < p.Length - 1)
+            {
+                index = p.IndexOf(CombainSHaddahAndKasr);
+
+                if (index >= 0)
+                {
+                    String charToRemoveSHaddah2 = p.Substring(index - 1, 1);
+                    p = p.Insert(index - 1, charToRemoveSHaddah2 + suken);
+                    p = p.Insert(index + 1, charToRemoveSHaddah2 + kasr);
+                    index = p.IndexOf(CombainSHaddahAndKasr);
+                    p = p.Remove(index - 1, 3);
+                    index++;
+                }
+                else
+                    break;
+            }
+
+
+            while (index < p.Length - 1)
+            {
+                index = p.IndexOf(CombainSHaddahAndDom);
+
+                if (index >= 0)
+                {
+                    String charToRemoveSHaddah3 = p.Substring(index - 1, 1);
+                    p = p.Insert(index - 1, charToRemoveSHaddah3 + suken);
+                    p = p.Insert(index + 1, charToRemoveSHaddah3 + dum);
+                    index = p.IndexOf(CombainSHaddahAndDom);
+                    p = p.Remove(index - 1, 3);
+                    index++;
+                }
+                else
+                    break;
+            }
+
+            // Long at end;
+
+            //doesn't effect togather.
+            p = p.Replace("\r", "");
+
+            // Carriage returns are stripped first so "$|\n" sees the real line end; a short vowel
+            // ending a line becomes its long form, e.g. fatha becomes fatha+alif+sukun.
+            String findAt = fath + "($|\n)";
+            Regex AtAtend = new Regex(findAt);
+            p = AtAtend.Replace(p, "َاْ\n");
+
+            Regex KasratAtend = new Regex(kasr + "($|\n)");
+            p = KasratAtend.Replace(p, "ِيْ\n");
+
+            Regex DomAtend = new Regex(dum + "($|\n)");
+            p = DomAtend.Replace(p, "ُوْ\n");
+
+            // A pronoun ha followed by a space is lengthened; only a literal space counts, so one
+            // at a line end is handled by the end-of-line rules above.
+            String findHe =  "هِ ";
+            Regex HeAtframe = new Regex(findHe);
+            p = HeAtframe.Replace(p, "هِيْ ");
+
+            String findHa = "هَ ";
+            Regex HaAtframe = new Regex(findHa);
+            p = HaAtframe.Replace(p, "هَاْ ");
+
+            String findHo =  "هُ ";
+            Regex HoAtframe = new Regex(findHo);
+            p = HoAtframe.Replace(p, "هُوْ ");
+            return p;
+        }
+
+
+
+        private String deleteSymbol(String p)
+        {
+            // delete fa2 and last vowel.
+            Regex activeTofeal = new Regex("ف(ِ|َ|ُ|ْ)*ي(َ|ُ|ِ|ْ)*");
+            p = activeTofeal.Replace(p, "فِ");
+
+            return p;
+        }
+
+
+
+        /// <summary>
+        /// remove the alif of al before qamareat letters in string p.
+		/// </summary>
+        private String Alqamareha(String p)
+        {
+            // The leading space or newline is part of the match, so index + 1 is the alif itself;
+            // each removal rescans from the start until nothing matches. An al at the very start
+            // of the text is not matched here.
+            Regex findQamareha = new Regex("( |\n)(ا|أ|إ)(َ|ِ|ُ|ْ)*ل(َ|ِ|ُ|ْ)*(ا|أ|إ|ب|ج|ح|خ|ع|غ|ف|ق|ك|م|هـ|و|ي)+");
+
+            Match match = findQamareha.Match(p);
+            match = findQamareha.Match(p);
+            int index = match.Index;
+            // Match.Empty is compared by reference; a failed Match() returns that same instance,
+            // which ends the loop.
+            while (match != Match.Empty)
+            {
+                index++;
+                p = p.Remove(index, 1);
+                match = findQamareha.Match(p);
+                index = match.Index;
+
+            }
+            return p;
+        }
+
+        /// <summary>
+        /// Alsamseah mean اللام الشمسيه
+        /// </summary>
+        private String AlSamseah(String p)
+        {
+            char suken = 'ْ';
+            char fath = 'َ';
+            char dum = 'ُ';
+            char kasr = 'ِ';
+
+            //delete first al
+            Regex findalftlm = new Regex("^(ا|أ|إ)(َ|ِ|ُ|ْ)*ل(َ|ِ|ُ|ْ)*(ت|ث|د|ذ|ر|ز|س|ش|ص|ض|ط|ظ|ل|ن)+");
+            Match match = findalftlm.Match(p);
+            int index = match.Index;
+            if (match != Match.Empty)
+                p = p.Remove(index + 1, 1);
+
+
+            Regex findAtLm = new Regex("( |\n)(ا|أ|إ)(َ|ِ|ُ|ْ)*ل(َ|ِ|ُ|ْ)*(ت|ث|د|ذ|ر|ز|س|ش|ص|ض|ط|ظ|ل|ن)+");
+            match = findAtLm.Match(p);
+            index = match.Index;
+            while (match != Match.Empty)
+            {
+                index++;
+                // if al followed from shaddah or sukon remove two counters.
+                if (p[index + 2] == suken || p[index + 2] == fath || p[index + 2] == kasr || p[index + 2] == dum)
+                    p = p.Remove(index, 3);
+                else // remove just alf.
+                    p = p.Remove(index, 2);
+                match = findAtLm.Match(p);
+                index = match.Index;
+            }
+
+            return p;
+        }
+
+
+        // to replace special words.
+
+        private String replaceWord(String p)
+        {
+
+            Regex hatheh = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*");
+            p = hatheh.Replace(p, "هَاْذِهِىْ");
+
+            // The final class excludes a following nun so the dual form is left for the next rule;
+            // the matched following character is consumed by the replacement.
+            Regex hatha = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*[^ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*]");
+            p = hatha.Replace(p, "هَاْذَاْ");
+
+            Regex hathan = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*");
+            p = hathan.Replace(p, "هَاْذَاْنِ");
+
+            Regex hathayn = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ي(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*");
+            p = hathayn.Replace(p, "هَاْذَيْنٍ");
+
+            Regex haola = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ؤ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ء(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*");
+            p = haola.Replace(p, "هَاْؤُلَاْءِ");
+
+            Regex thalk = new Regex("ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ك(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*");
+            p = thalk.Replace(p, "ذَاْلِكَ");
+
+            // Plain string replace, so it also hits the sequence inside longer words.
+            p = p.Replace("الله", "الْلَاْهُ");
+
+            Regex laken = new Regex("ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ك(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*");
+            p = laken.Replace(p, "لَاْكِنَ");
+
+            // Runs after laken, which may already have rewritten the same letters.
+            Regex lakenna = new Regex("ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ك(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*نّ(َ|ِ|ُ|ْ)* ");
+            p = lakenna.Replace(p, "لَاْكِنـْنَ");
+
+            Regex dawoud = new Regex("د(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*و(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*د(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*");
+            p = dawoud.Replace(p, "دَاْوُوْدَ");
+
+            Regex TawoooS = new Regex("ط(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*و(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*س(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*");
+            p = TawoooS.Replace(p, "طَاْوُوْسٍ");
+
+            Regex NawoooS = new Regex("ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*و(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*س(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*");
+            p = NawoooS.Replace(p, "نَاْوُوْسٍ");
+
+            return p;
+        }
+
+        /// <summary>
+        /// Order matters: symbol deletion before expansion, word replacements on expanded text,
+        /// then the al rules last so their alif and lam removals see final spelling.
+        /// </summary>
+        private String ConvertToArud(String p)
+        {
+
+            // delete
+            p = deleteSymbol(p);
+
+            //insert Arud symbol.
+            p = insertSymbol(p);
+
+            // replace Words.
+            p = replaceWord(p);
+
+            // Alqamareha
+            p = Alqamareha(p);
+
+            // AlSamseah
+            p = AlSamseah(p);
+
+
+            return p;
+        }
+
+
+        public string Reverse(string str)
+        {
+            int len = str.Length;
+            char[] arr = new char[len];
+
+            for (int i = 0; i < len; i++)
+            {
+                arr[i] = str[len - 1 - i];
+            }
+
+            return new string(arr);
+        }
+
+        /// <summary>
+        /// Each short vowel adds 's'; a sukun turns the previous mark into 'l' and also advances,
+        /// leaving an unused slot that the filter below drops. E.g. fatha, sukun, kasra gives "ls".
+        /// </summary>
+        private String DefineLongAndShort(String arud)
+        {
+            //define short (s) and
+            // define Long (L).
+            char suken = 'ْ';
+            char fath = 'َ';
+            char dum = 'ُ';
+            char kasr = 'ِ';
+
+            char[] lOrS = new char[arud.Length];
+
+            int arudIndex = 0;
+            int lOrSIndex = 0;
+            while (arudIndex < arud.Length)
+            {
+                char currentChar = arud[arudIndex];
+
+                if (currentChar == fath || currentChar == dum || currentChar == kasr)
+                {
+                    lOrS[lOrSIndex] = 's'; // short
+                    lOrSIndex++;
+                }
+
+                // check shab
+                if (suken == currentChar)
+                {
+                    // A sukun before any vowel makes lOrSIndex - 1 equal -1; the exception is
+                    // caught and reported, and processing continues.
+                    try
+                    {
+                        lOrS[lOrSIndex - 1] = 'l';
+                        lOrSIndex++;
+                    }
+                    catch (System.IndexOutOfRangeException ex)
+                    {
+                        System.Windows.Forms.MessageBox.Show("لا يمكن ان تبداء بساكن..." + ex.Message);
+                    }
+                }
+                arudIndex++;
+            }
+
+
+
+            // Unset slots hold '\0' and are skipped, so the result length is the number of marks
+            // read.
+            String longAndShort = string.Empty;
+            foreach (char item in lOrS)
+            {
+                if (item == 's' || item == 'l')
+                    longAndShort += item;
+            }
+
+            // reverse the string.
+            String longAndShaortRevers = longAndShort;
+            // The result is reversed before it reaches the parser.
+            longAndShaortRevers = Reverse(longAndShaortRevers);
+            return longAndShaortRevers;
+        }
+
+
+        /// <summary>
+        /// Non-zero parser errors give "Error" whatever r() returned; names other than the two
+        /// listed pass through unchanged.
+        /// </summary>
+        private String BahareName(String longAndShaort)
+        {
+            String baharName = "";
+        
+            // The lexer only accepts 's' and 'l'; any other character raises NoViableAltException
+            // in mTokens.
+            ICharStream input = new ANTLRStringStream(longAndShaort);
+
+            // create the lexer
+            ArudLexer lex = new ArudLexer(input);
+
+            // create the token stream.
+            var tokens = new CommonTokenStream(lex);
+
+            // create the parser.
+            ArudParser parser = new ArudParser(tokens);
+
+            baharName = parser.r();
+
+            if (parser.NumberOfSyntaxErrors == 0)
+            {
+                if (baharName == "taweel")
+                    baharName = "Bahar taweel";
+                else if (baharName == "baset")
+                    baharName = "Bahar Baset";
+            }
+            else
+                baharName = "Error";
+
+            return baharName;
+
+        }
+
+
+
+        private void btnGo_Click(object sender, EventArgs e)
+        {
+            string poem = txtPoem.Text;
+
+            //Converting the poem to Arud.
+            string arud = ConvertToArud(poem);
+            txtArud2.Text = arud;
+
+            // Define long and short
+            string arud2 = DefineLongAndShort(arud);
+            txtCode.Text = arud2;
+
+            // Define Bahar Name
+            string baharName = "";
+            // Reads back from txtCode rather than arud2, so the parser gets exactly what is
+            // displayed.
+            baharName = BahareName(txtCode.Text);
+            txtBaharName.Text = baharName;
+        }
+
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
+
+            TextBox selected = new TextBox();
+
+            if (selected.SelectionLength > 0)
+                selected.Copy();
+        }
+
+        private void pasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (Clipboard.ContainsText())
+            {
+                // sender is the menu item here, not a TextBox, so this cast needs sender to be a
+                // TextBox.
+                TextBox TxtPaste = (TextBox)sender;
+                TxtPaste.Paste();
+            }
+
+        }
+
+        private void tToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TextBox selected = (TextBox)sender;
+            if (selected.SelectionLength > 0)
+                selected.Cut();
+        }
+
+
+
+    }
+
+}
