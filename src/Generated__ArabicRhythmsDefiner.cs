@@ -34,7 +34,7 @@ public class ArudLexer : Antlr.Runtime.Lexer {
     public void mS() { //throws RecognitionException [2]
     		try {
     			int _type = S;
-    			int _channel = DEFAULT_TOKEN_CHANNEL;
+    			int _channel = DefaultTokenChannel;
     			{
     			Match('s'); 
 
@@ -53,7 +53,7 @@ public class ArudLexer : Antlr.Runtime.Lexer {
     public void mL() { //throws RecognitionException [2]
     		try {
     			int _type = L;
-    			int _channel = DEFAULT_TOKEN_CHANNEL;
+    			int _channel = DefaultTokenChannel;
     			{
     			Match('l'); 
 

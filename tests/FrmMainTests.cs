@@ -1,0 +1,44 @@
+using Antlr.Runtime;
+using ArabicRhythmsDefiner;
+using Xunit;
+
+// Forms made on parallel test threads crash Mono.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class FrmMainTests
+{
+    const string Taweel = "قِفَاْ نَبْكِ مِنْ ذِكْرَىْ حَبِيْبٍ وَمَنْزِلِ\nبِسِقْطِ اللِّوَىْ بَيْنَ الدَّخُوْلِ فَحَوْمَلِ";
+    const string Baset = "اَلْخَيْلُ وَاللَّيْلُ وَالْبَيْدَاْءُ تَعْرِفُنِيْ\nوَالسَّيْفُ وَالرُّمْحُ وَالْقِرْطَاْسُ وَالْقَلَمُ";
+
+    [Theory]
+    [InlineData(Taweel, "lslsslslllsllslslsllslllslls", "Bahar taweel")]
+    [InlineData(Baset, "lsslslllsllslllsslslllsllsll", "Bahar Baset")]
+    [InlineData("", "", "Error")]
+    [InlineData("كَتَبَ", "lss", "Error")]
+    public void AnalyzeNamesTheMeter(string poem, string code, string bahar)
+    {
+        using (var form = new frmMain())
+        {
+            form.Show();
+            form.Controls["txtPoem"].Text = poem;
+            ((System.Windows.Forms.Button)form.Controls["btnGo"]).PerformClick();
+            Assert.Equal(code, form.Controls["txtCode"].Text);
+            Assert.Equal(bahar, form.Controls["txtBaharName"].Text);
+        }
+    }
+
+    [Fact]
+    public void ParserTakesEveryFootFormAndReportsABrokenFoot()
+    {
+        Assert.Equal("taweel", Parse("lllsllslslssls"));
+        Assert.Equal("baset", Parse("lllssllsslsls"));
+        Assert.Equal("Error", Parse("lllsllslslssl"));
+    }
+
+    static string Parse(string code)
+    {
+        var parser = new ArudParser(new CommonTokenStream(new ArudLexer(new ANTLRStringStream(code))));
+        string name = parser.r();
+        return parser.NumberOfSyntaxErrors == 0 ? name : "Error";
+    }
+}
