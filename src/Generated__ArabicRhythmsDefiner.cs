@@ -222,6 +222,8 @@ namespace ArabicRhythmsDefiner
 		        // 
 		        // txtPoem
 		        // 
+		        this.txtPoem.ContextMenu = null;
+		        this.txtPoem.ContextMenuStrip = this.mnuText;
 		        this.txtPoem.Font = new System.Drawing.Font("Tahoma", 14F);
 		        this.txtPoem.Location = new System.Drawing.Point(53, 60);
 		        this.txtPoem.Multiline = true;
@@ -675,7 +677,7 @@ namespace ArabicRhythmsDefiner
         {
             ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
 
-            TextBox selected = new TextBox();
+            TextBox selected = txtPoem;
 
             if (selected.SelectionLength > 0)
                 selected.Copy();
@@ -685,9 +687,7 @@ namespace ArabicRhythmsDefiner
         {
             if (Clipboard.ContainsText())
             {
-                // sender is the menu item here, not a TextBox, so this cast needs sender to be a
-                // TextBox.
-                TextBox TxtPaste = (TextBox)sender;
+                TextBox TxtPaste = txtPoem;
                 TxtPaste.Paste();
             }
 
@@ -695,7 +695,7 @@ namespace ArabicRhythmsDefiner
 
         private void tToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TextBox selected = (TextBox)sender;
+            TextBox selected = txtPoem;
             if (selected.SelectionLength > 0)
                 selected.Cut();
         }

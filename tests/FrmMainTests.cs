@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Windows.Forms;
 using Antlr.Runtime;
 using ArabicRhythmsDefiner;
 using Xunit;
@@ -21,10 +23,37 @@ public class FrmMainTests
         {
             form.Show();
             form.Controls["txtPoem"].Text = poem;
-            ((System.Windows.Forms.Button)form.Controls["btnGo"]).PerformClick();
+            ((Button)form.Controls["btnGo"]).PerformClick();
             Assert.Equal(code, form.Controls["txtCode"].Text);
             Assert.Equal(bahar, form.Controls["txtBaharName"].Text);
         }
+    }
+
+    [Fact]
+    public void PoemBoxMenuCopiesCutsAndPastes()
+    {
+        using (var form = new frmMain())
+        {
+            form.Show();
+            var poem = (TextBox)form.Controls["txtPoem"];
+            poem.Text = "abc def";
+            poem.Select(0, 3);
+            Click(poem, "copyToolStripMenuItem");
+            Assert.Equal("abc", Clipboard.GetText());
+            poem.Select(4, 3);
+            Click(poem, "tToolStripMenuItem");
+            Assert.Equal("abc ", poem.Text);
+            Assert.Equal("def", Clipboard.GetText());
+            poem.Select(0, 0);
+            Click(poem, "pasToolStripMenuItem");
+            Assert.Equal("defabc ", poem.Text);
+        }
+    }
+
+    static void Click(TextBox box, string item)
+    {
+        box.ContextMenuStrip.Show(box, Point.Empty);
+        box.ContextMenuStrip.Items[item].PerformClick();
     }
 
     [Fact]
