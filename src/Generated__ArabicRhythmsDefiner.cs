@@ -316,9 +316,7 @@ namespace ArabicRhythmsDefiner
                     break;
             }
 
-            // This loop starts with index left over from the fatha loop; if that loop broke with
-            // index == -1 it still runs, but if index ended near the string end it may skip kasra
-            // shaddahs entirely.
+            index = 0;
             while (index < p.Length - 1)
             {
                 index = p.IndexOf(CombainSHaddahAndKasr);
@@ -336,7 +334,7 @@ namespace ArabicRhythmsDefiner
                     break;
             }
 
-
+            index = 0;
             while (index < p.Length - 1)
             {
                 index = p.IndexOf(CombainSHaddahAndDom);

@@ -17,6 +17,7 @@ public class FrmMainTests
     [InlineData(Baset, "lsslslllsllslllsslslllsllsll", "Bahar Baset")]
     [InlineData("", "", "Error")]
     [InlineData("كَتَبَ", "lss", "Error")]
+    [InlineData("رَبِّ مَرَّ", "llsl", "Error")]
     public void AnalyzeNamesTheMeter(string poem, string code, string bahar)
     {
         using (var form = new frmMain())
