@@ -296,11 +296,11 @@ namespace ArabicRhythmsDefiner
             int index = 0;
             // Each pass splits the first shaddah+fatha into the doubled letter: consonant with
             // sukun, then consonant with fatha, and removes the original three chars; index
-            // restarts from IndexOf each time, so the loop ends only when no match remains. A
-            // shaddah at position 0 makes index - 1 negative and Substring throws.
+            // restarts from IndexOf each time, so the loop ends only when no match remains. The
+            // search starts at 1: a shaddah at position 0 has no letter before it to double.
             while (index < p.Length - 1)
             {
-                index = p.IndexOf(CombainSHaddahAndFath);
+                index = p.IndexOf(CombainSHaddahAndFath, 1);
 
                 if (index >= 0)
                 {
@@ -308,7 +308,7 @@ namespace ArabicRhythmsDefiner
                     String charToRemoveSHaddah1 = p.Substring(index - 1, 1);
                     p = p.Insert(index - 1, charToRemoveSHaddah1 + suken);
                     p = p.Insert(index + 1, charToRemoveSHaddah1 + fath);
-                    index = p.IndexOf(CombainSHaddahAndFath);
+                    index = p.IndexOf(CombainSHaddahAndFath, 1);
                     p = p.Remove(index - 1, 3);
                     index++;
                 }
@@ -319,14 +319,14 @@ namespace ArabicRhythmsDefiner
             index = 0;
             while (index < p.Length - 1)
             {
-                index = p.IndexOf(CombainSHaddahAndKasr);
+                index = p.IndexOf(CombainSHaddahAndKasr, 1);
 
                 if (index >= 0)
                 {
                     String charToRemoveSHaddah2 = p.Substring(index - 1, 1);
                     p = p.Insert(index - 1, charToRemoveSHaddah2 + suken);
                     p = p.Insert(index + 1, charToRemoveSHaddah2 + kasr);
-                    index = p.IndexOf(CombainSHaddahAndKasr);
+                    index = p.IndexOf(CombainSHaddahAndKasr, 1);
                     p = p.Remove(index - 1, 3);
                     index++;
                 }
@@ -337,14 +337,14 @@ namespace ArabicRhythmsDefiner
             index = 0;
             while (index < p.Length - 1)
             {
-                index = p.IndexOf(CombainSHaddahAndDom);
+                index = p.IndexOf(CombainSHaddahAndDom, 1);
 
                 if (index >= 0)
                 {
                     String charToRemoveSHaddah3 = p.Substring(index - 1, 1);
                     p = p.Insert(index - 1, charToRemoveSHaddah3 + suken);
                     p = p.Insert(index + 1, charToRemoveSHaddah3 + dum);
-                    index = p.IndexOf(CombainSHaddahAndDom);
+                    index = p.IndexOf(CombainSHaddahAndDom, 1);
                     p = p.Remove(index - 1, 3);
                     index++;
                 }
@@ -470,8 +470,8 @@ namespace ArabicRhythmsDefiner
             p = hatheh.Replace(p, "هَاْذِهِىْ");
 
             // The final class excludes a following nun so the dual form is left for the next rule;
-            // the matched following character is consumed by the replacement.
-            Regex hatha = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*[^ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*]");
+            // it is a lookahead, so the following character stays.
+            Regex hatha = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*(?=[^ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*])");
             p = hatha.Replace(p, "هَاْذَاْ");
 
             Regex hathan = new Regex("ه(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ذ(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*");
@@ -489,12 +489,13 @@ namespace ArabicRhythmsDefiner
             // Plain string replace, so it also hits the sequence inside longer words.
             p = p.Replace("الله", "الْلَاْهُ");
 
+            // Runs before laken, which would take the same letters; the shaddah may already stand
+            // doubled as nun, sukun, nun.
+            Regex lakenna = new Regex("ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ك(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ن(ّ|ْن)(َ|ِ|ُ|ْ)* ");
+            p = lakenna.Replace(p, "لَاْكِنـْنَ ");
+
             Regex laken = new Regex("ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ك(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ن(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*");
             p = laken.Replace(p, "لَاْكِنَ");
-
-            // Runs after laken, which may already have rewritten the same letters.
-            Regex lakenna = new Regex("ل(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ك(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*نّ(َ|ِ|ُ|ْ)* ");
-            p = lakenna.Replace(p, "لَاْكِنـْنَ");
 
             Regex dawoud = new Regex("د(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*ا(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*و(َ|ِ|ُ|ً|ٌ|ٍ|ْ|ّ)*د(َ|ِ|ُ|ً|ٌ|ٍ|ْ)*");
             p = dawoud.Replace(p, "دَاْوُوْدَ");

@@ -30,6 +30,20 @@ public class FrmMainTests
         }
     }
 
+    [Theory]
+    [InlineData("هَذَاْ كِتَاْبٌ", "هَاْذَاْ كِتَاْبُنْ")]
+    [InlineData("لَكِنَّ الشِّعْرَ", "لَاْكِنـْنَ شْشِعْرَاْ\n")]
+    public void ArudSpellsSpecialWordsApartFromTheNext(string poem, string arud)
+    {
+        using (var form = new frmMain())
+        {
+            form.Show();
+            form.Controls["txtPoem"].Text = poem;
+            ((Button)form.Controls["btnGo"]).PerformClick();
+            Assert.Equal(arud, form.Controls["txtArud2"].Text);
+        }
+    }
+
     [Fact]
     public void PoemBoxMenuCopiesCutsAndPastes()
     {
