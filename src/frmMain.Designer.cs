@@ -21,8 +21,8 @@ namespace ArabicRhythmsDefiner
 		        this.btnGo = new System.Windows.Forms.Button();
 		        this.mnuText = new System.Windows.Forms.ContextMenuStrip(this.components);
 		        this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		        this.pasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-		        this.tToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		        this.pasteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+		        this.cutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 		        this.txtArud2 = new System.Windows.Forms.RichTextBox();
 		        this.txtCode = new System.Windows.Forms.TextBox();
 		        this.txtBaharName = new System.Windows.Forms.TextBox();
@@ -45,8 +45,8 @@ namespace ArabicRhythmsDefiner
 		        // 
 		        this.mnuText.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 		            this.copyToolStripMenuItem,
-		            this.pasToolStripMenuItem,
-		            this.tToolStripMenuItem});
+		            this.pasteToolStripMenuItem,
+		            this.cutToolStripMenuItem});
 		        this.mnuText.Name = "mnuText";
 		        this.mnuText.Size = new System.Drawing.Size(122, 82);
 		        // 
@@ -57,19 +57,19 @@ namespace ArabicRhythmsDefiner
 		        this.copyToolStripMenuItem.Text = "Copy";
 		        this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
 		        // 
-		        // pasToolStripMenuItem
+		        // pasteToolStripMenuItem
 		        // 
-		        this.pasToolStripMenuItem.Name = "pasToolStripMenuItem";
-		        this.pasToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
-		        this.pasToolStripMenuItem.Text = "Paste";
-		        this.pasToolStripMenuItem.Click += new System.EventHandler(this.pasToolStripMenuItem_Click);
+		        this.pasteToolStripMenuItem.Name = "pasteToolStripMenuItem";
+		        this.pasteToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
+		        this.pasteToolStripMenuItem.Text = "Paste";
+		        this.pasteToolStripMenuItem.Click += new System.EventHandler(this.pasteToolStripMenuItem_Click);
 		        // 
-		        // tToolStripMenuItem
+		        // cutToolStripMenuItem
 		        // 
-		        this.tToolStripMenuItem.Name = "tToolStripMenuItem";
-		        this.tToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
-		        this.tToolStripMenuItem.Text = "Cut";
-		        this.tToolStripMenuItem.Click += new System.EventHandler(this.tToolStripMenuItem_Click);
+		        this.cutToolStripMenuItem.Name = "cutToolStripMenuItem";
+		        this.cutToolStripMenuItem.Size = new System.Drawing.Size(121, 26);
+		        this.cutToolStripMenuItem.Text = "Cut";
+		        this.cutToolStripMenuItem.Click += new System.EventHandler(this.cutToolStripMenuItem_Click);
 		        // 
 		        // txtArud2
 		        // 
@@ -138,8 +138,8 @@ namespace ArabicRhythmsDefiner
 	    private TextBox txtBaharName;
         private ContextMenuStrip mnuText;
         private ToolStripMenuItem copyToolStripMenuItem;
-        private ToolStripMenuItem pasToolStripMenuItem;
-        private ToolStripMenuItem tToolStripMenuItem;
+        private ToolStripMenuItem pasteToolStripMenuItem;
+        private ToolStripMenuItem cutToolStripMenuItem;
         private TextBox txtPoem;
 	}
 }

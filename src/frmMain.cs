@@ -426,7 +426,7 @@ namespace ArabicRhythmsDefiner
                 selected.Copy();
         }
 
-        private void pasToolStripMenuItem_Click(object sender, EventArgs e)
+        private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (Clipboard.ContainsText())
             {
@@ -436,7 +436,7 @@ namespace ArabicRhythmsDefiner
 
         }
 
-        private void tToolStripMenuItem_Click(object sender, EventArgs e)
+        private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TextBox selected = txtPoem;
             if (selected.SelectionLength > 0)

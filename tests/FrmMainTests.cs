@@ -56,11 +56,11 @@ public class FrmMainTests
             Click(poem, "copyToolStripMenuItem");
             Assert.Equal("abc", Clipboard.GetText());
             poem.Select(4, 3);
-            Click(poem, "tToolStripMenuItem");
+            Click(poem, "cutToolStripMenuItem");
             Assert.Equal("abc ", poem.Text);
             Assert.Equal("def", Clipboard.GetText());
             poem.Select(0, 0);
-            Click(poem, "pasToolStripMenuItem");
+            Click(poem, "pasteToolStripMenuItem");
             Assert.Equal("defabc ", poem.Text);
         }
     }
