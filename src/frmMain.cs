@@ -153,7 +153,6 @@ namespace ArabicRhythmsDefiner
             Regex findQamareha = new Regex("( |\n)(ا|أ|إ)(َ|ِ|ُ|ْ)*ل(َ|ِ|ُ|ْ)*(ا|أ|إ|ب|ج|ح|خ|ع|غ|ف|ق|ك|م|هـ|و|ي)+");
 
             Match match = findQamareha.Match(p);
-            match = findQamareha.Match(p);
             int index = match.Index;
             // Match.Empty is compared by reference; a failed Match() returns that same instance,
             // which ends the loop.
@@ -349,11 +348,8 @@ namespace ArabicRhythmsDefiner
                     longAndShort += item;
             }
 
-            // reverse the string.
-            String longAndShaortRevers = longAndShort;
             // The result is reversed before it reaches the parser.
-            longAndShaortRevers = Reverse(longAndShaortRevers);
-            return longAndShaortRevers;
+            return Reverse(longAndShort);
         }
 
 
@@ -405,12 +401,12 @@ namespace ArabicRhythmsDefiner
             txtArud2.Text = arud;
 
             // Define long and short
-            string arud2 = DefineLongAndShort(arud);
-            txtCode.Text = arud2;
+            string longAndShort = DefineLongAndShort(arud);
+            txtCode.Text = longAndShort;
 
             // Define Bahar Name
             string baharName = "";
-            // Reads back from txtCode rather than arud2, so the parser gets exactly what is
+            // Reads back from txtCode rather than longAndShort, so the parser gets exactly what is
             // displayed.
             baharName = BahareName(txtCode.Text);
             txtBaharName.Text = baharName;
@@ -418,29 +414,23 @@ namespace ArabicRhythmsDefiner
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ToolStripMenuItem menuItem = (ToolStripMenuItem)sender;
-
-            TextBox selected = txtPoem;
-
-            if (selected.SelectionLength > 0)
-                selected.Copy();
+            if (txtPoem.SelectionLength > 0)
+                txtPoem.Copy();
         }
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (Clipboard.ContainsText())
             {
-                TextBox TxtPaste = txtPoem;
-                TxtPaste.Paste();
+                txtPoem.Paste();
             }
 
         }
 
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TextBox selected = txtPoem;
-            if (selected.SelectionLength > 0)
-                selected.Cut();
+            if (txtPoem.SelectionLength > 0)
+                txtPoem.Cut();
         }
 
 
